@@ -51,7 +51,7 @@ public class DoorAnimation : MonoBehaviour
 
     void OnTriggerStay2D(Collider2D other)
     {
-        if (doorOpen == false && other.tag == "Player" && Input.GetButtonDown("Submit"))
+        if (doorOpen == false && other.tag == "Player" && Input.GetButton("Submit"))
         {
             doorDontOpened.enabled = true;
         }

@@ -55,7 +55,7 @@ public class Animator : Component
 public static class Input
 {
     public static string pressed;
-    public static bool GetButtonDown(string button) => button == pressed;
+    public static bool GetButton(string button) => button == pressed;
 }
 
 public static class Application
