@@ -11,8 +11,7 @@ public class DontDestroy : MonoBehaviour
 
     void Update()
     {
-        Scene currentScene = SceneManager.GetActiveScene();
-        sceneName = currentScene.name;
+        sceneName = SceneManager.GetActiveScene().name;
         if(sceneName != "Scene_0")
         {
             DontDestroyOnLoad(transform.gameObject);
